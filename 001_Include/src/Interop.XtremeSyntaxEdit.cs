@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 
 // Types
 
@@ -402,5 +403,211 @@ namespace XtremeSyntaxEdit
         [DispId(1)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void CurPosChanged(int nNewRow, int nNewCol);
+    }
+
+    [Guid("AE497AD4-CC75-4462-AABB-2118092E0E1A")]
+    [CoClass(typeof(SyntaxEditClass))]
+    [ComImport]
+    public interface SyntaxEdit : _DSyntaxEdit, _DSyntaxEditEvents_Event
+    {
+    }
+
+    [ComEventInterface(typeof(_DSyntaxEditEvents), typeof(_DSyntaxEditEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DSyntaxEditEvents_Event
+    {
+        event _DSyntaxEditEvents_DblClickEventHandler DblClick;
+
+        event _DSyntaxEditEvents_MouseDownEventHandler MouseDown;
+
+        event _DSyntaxEditEvents_MouseMoveEventHandler MouseMove;
+
+        event _DSyntaxEditEvents_MouseUpEventHandler MouseUp;
+
+        event _DSyntaxEditEvents_KeyDownEventHandler KeyDown;
+
+        event _DSyntaxEditEvents_KeyUpEventHandler KeyUp;
+
+        event _DSyntaxEditEvents_CurPosChangedEventHandler CurPosChanged;
+    }
+
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class _DSyntaxEditEvents_SinkHelper : _DSyntaxEditEvents
+    {
+        internal _DSyntaxEditEvents_DblClickEventHandler m_DblClickDelegate;
+        internal _DSyntaxEditEvents_MouseDownEventHandler m_MouseDownDelegate;
+        internal _DSyntaxEditEvents_MouseMoveEventHandler m_MouseMoveDelegate;
+        internal _DSyntaxEditEvents_MouseUpEventHandler m_MouseUpDelegate;
+        internal _DSyntaxEditEvents_KeyDownEventHandler m_KeyDownDelegate;
+        internal _DSyntaxEditEvents_KeyUpEventHandler m_KeyUpDelegate;
+        internal _DSyntaxEditEvents_CurPosChangedEventHandler m_CurPosChangedDelegate;
+
+        public void DblClick() { m_DblClickDelegate?.Invoke(); }
+
+        public void MouseDown(short Button, short Shift, int x, int y) { m_MouseDownDelegate?.Invoke(Button, Shift, x, y); }
+
+        public void MouseMove(short Button, short Shift, int x, int y) { m_MouseMoveDelegate?.Invoke(Button, Shift, x, y); }
+
+        public void MouseUp(short Button, short Shift, int x, int y) { m_MouseUpDelegate?.Invoke(Button, Shift, x, y); }
+
+        public void KeyDown(ref short KeyCode, short Shift) { m_KeyDownDelegate?.Invoke(ref KeyCode, Shift); }
+
+        public void KeyUp(ref short KeyCode, short Shift) { m_KeyUpDelegate?.Invoke(ref KeyCode, Shift); }
+
+        public void CurPosChanged(int nNewRow, int nNewCol) { m_CurPosChangedDelegate?.Invoke(nNewRow, nNewCol); }
+    }
+
+    internal sealed class _DSyntaxEditEvents_EventProvider : _DSyntaxEditEvents_Event, IDisposable
+    {
+        private readonly IConnectionPointContainer m_ConnectionPointContainer;
+        private IConnectionPoint m_ConnectionPoint;
+        private _DSyntaxEditEvents_SinkHelper m_Sink;
+        private int m_Cookie;
+
+        public _DSyntaxEditEvents_EventProvider(object pSrcObj)
+        {
+            m_ConnectionPointContainer = (IConnectionPointContainer)pSrcObj;
+        }
+
+        // Advises one sink for all events on the first subscription
+        private _DSyntaxEditEvents_SinkHelper Sink
+        {
+            get
+            {
+                if (m_Sink == null)
+                {
+                    Guid iid = typeof(_DSyntaxEditEvents).GUID;
+                    m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
+                    m_Sink = new _DSyntaxEditEvents_SinkHelper();
+                    m_ConnectionPoint.Advise(m_Sink, out m_Cookie);
+                }
+                return m_Sink;
+            }
+        }
+
+        public event _DSyntaxEditEvents_DblClickEventHandler DblClick
+        {
+            add { lock (this) Sink.m_DblClickDelegate += value; }
+            remove { lock (this) Sink.m_DblClickDelegate -= value; }
+        }
+
+        public event _DSyntaxEditEvents_MouseDownEventHandler MouseDown
+        {
+            add { lock (this) Sink.m_MouseDownDelegate += value; }
+            remove { lock (this) Sink.m_MouseDownDelegate -= value; }
+        }
+
+        public event _DSyntaxEditEvents_MouseMoveEventHandler MouseMove
+        {
+            add { lock (this) Sink.m_MouseMoveDelegate += value; }
+            remove { lock (this) Sink.m_MouseMoveDelegate -= value; }
+        }
+
+        public event _DSyntaxEditEvents_MouseUpEventHandler MouseUp
+        {
+            add { lock (this) Sink.m_MouseUpDelegate += value; }
+            remove { lock (this) Sink.m_MouseUpDelegate -= value; }
+        }
+
+        public event _DSyntaxEditEvents_KeyDownEventHandler KeyDown
+        {
+            add { lock (this) Sink.m_KeyDownDelegate += value; }
+            remove { lock (this) Sink.m_KeyDownDelegate -= value; }
+        }
+
+        public event _DSyntaxEditEvents_KeyUpEventHandler KeyUp
+        {
+            add { lock (this) Sink.m_KeyUpDelegate += value; }
+            remove { lock (this) Sink.m_KeyUpDelegate -= value; }
+        }
+
+        public event _DSyntaxEditEvents_CurPosChangedEventHandler CurPosChanged
+        {
+            add { lock (this) Sink.m_CurPosChangedDelegate += value; }
+            remove { lock (this) Sink.m_CurPosChangedDelegate -= value; }
+        }
+
+        public void Dispose()
+        {
+            lock (this)
+            {
+                if (m_Sink != null)
+                {
+                    m_ConnectionPoint.Unadvise(m_Cookie);
+                    m_Sink = null;
+                }
+            }
+        }
+    }
+
+    // The files hold no GUID for IImageManagerIcons: this one is new.
+    [Guid("ABDEC7F2-585F-4C99-911C-6713226BB372")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport]
+    public interface IImageManagerIcons
+    {
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void AddIcon(int Handle, int Command, XTPImageState imageState);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        void LoadIcon([MarshalAs(UnmanagedType.BStr)] string Path, int Command, XTPImageState imageState);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(8)]
+        void AddBitmap(int Handle, [MarshalAs(UnmanagedType.Struct)] [In] object Commands, XTPImageState imageState, bool Alpha);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        void LoadBitmap([MarshalAs(UnmanagedType.BStr)] string Path, [MarshalAs(UnmanagedType.Struct)] [In] object Commands, XTPImageState imageState);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(14)]
+        void LoadBitmapFromResource(int Module, int Resource, [MarshalAs(UnmanagedType.Struct)] [In] object Commands, XTPImageState imageState);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(16)]
+        void LoadIconFromResource(int Module, int Resource, int Command, XTPImageState imageState);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(5)]
+        void RemoveAll();
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(7)]
+        void AddIcons([MarshalAs(UnmanagedType.Interface)] ImageManagerIcons Icons);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(10)]
+        void RemoveIcon(int Command);
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(12)]
+        void RefreshAll();
+
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(13)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ImageManagerIcon GetImage(int Command, int Width);
+    }
+
+    [Guid("ABDEC7F2-585F-4C99-911C-6713226BB372")]
+    [CoClass(typeof(ImageManagerIconsClass))]
+    [ComImport]
+    public interface ImageManagerIcons : IImageManagerIcons
+    {
+    }
+
+    // The files hold no GUID for ImageManagerIcon: this one is new.
+    [Guid("D076FA9B-F0CA-4467-8ADA-250EC6F8C48C")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport]
+    public interface ImageManagerIcon
+    {
     }
 }

@@ -315,6 +315,13 @@ namespace XtremeSyntaxEdit
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(-552)]
 		public virtual extern void AboutBox();
+		public virtual extern event _DSyntaxEditEvents_DblClickEventHandler DblClick;
+		public virtual extern event _DSyntaxEditEvents_MouseDownEventHandler MouseDown;
+		public virtual extern event _DSyntaxEditEvents_MouseMoveEventHandler MouseMove;
+		public virtual extern event _DSyntaxEditEvents_MouseUpEventHandler MouseUp;
+		public virtual extern event _DSyntaxEditEvents_KeyDownEventHandler KeyDown;
+		public virtual extern event _DSyntaxEditEvents_KeyUpEventHandler KeyUp;
+		public virtual extern event _DSyntaxEditEvents_CurPosChangedEventHandler CurPosChanged;
 	}
 	[TypeLibType(((short) 4096))]
 	[InterfaceType(((short) 2))]
