@@ -54,7 +54,7 @@ namespace Word
         internal Document(Documents documents, string fileName)
         {
             this.documents = documents;
-            FullName = fileName;
+            FullName = Path.GetFullPath(fileName);
             content = File.ReadAllBytes(fileName);
         }
 

@@ -30,6 +30,7 @@ namespace WordCleaner4.Tests
             int row = 0, col = 0, clicks = 0;
             provider.CurPosChanged += (r, c) => { row = r; col = c; };
             provider.DblClick += () => clicks++;
+            provider.KeyDown += (ref short keyCode, short shift) => keyCode = 0;
 
             Assert.Equal(typeof(_DSyntaxEditEvents).GUID, control.FoundIid);
             var sink = (_DSyntaxEditEvents)control.Sink;
@@ -38,6 +39,9 @@ namespace WordCleaner4.Tests
             Assert.Equal(3, row);
             Assert.Equal(7, col);
             Assert.Equal(1, clicks);
+            short key = 13;
+            sink.KeyDown(ref key, 0);
+            Assert.Equal(0, key);
 
             provider.Dispose();
             Assert.Null(control.Sink);
