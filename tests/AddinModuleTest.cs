@@ -13,7 +13,7 @@ using Xunit;
 
 namespace WordCleaner4.Tests
 {
-    // Joins AddinModule as the host does: Word's application handed in, buttons clicked through the module's container.
+    // Joins AddinModule as WordHost does: Word's application handed in, buttons clicked through the module's container.
     public class AddinModuleTest : IDisposable
     {
         private const string AppKey = @"SOFTWARE\Dradedex\WordCleaner4";
@@ -44,19 +44,6 @@ namespace WordCleaner4.Tests
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(AppKey))
                 key.SetValue("WC4StartPath", startPath);
-        }
-
-        private static AddinModule Load(params string[] documents)
-        {
-            Word.Application word = new Word.Application();
-            object missing = Missing.Value;
-            foreach (object document in documents)
-            {
-                object fileName = document;
-                word.Documents.Open(ref fileName, ref missing, ref missing, ref missing, ref missing, ref missing,
-                    ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
-            }
-            return new AddinModule { HostApplication = word };
         }
 
         private static T Control<T>(AddinModule module)
@@ -99,7 +86,7 @@ namespace WordCleaner4.Tests
             Install();
             string document = Path.Combine(dir, "report.doc");
             File.WriteAllText(document, "report text");
-            AddinModule module = Load(document);
+            AddinModule module = WordHost.Program.Load(document);
 
             Assert.Null(ClickAndReadMessage(() => Control<ADXRibbonButton>(module).PerformClick()));
 
@@ -114,7 +101,7 @@ namespace WordCleaner4.Tests
         public void ToolbarButtonWithNoDocumentStartsWordCleanerWithNoArgument()
         {
             Install();
-            AddinModule module = Load();
+            AddinModule module = WordHost.Program.Load();
 
             Assert.Null(ClickAndReadMessage(() => Control<ADXCommandBarButton>(module).PerformClick()));
 
@@ -126,7 +113,7 @@ namespace WordCleaner4.Tests
         {
             string document = Path.Combine(dir, "report.doc");
             File.WriteAllText(document, "report text");
-            AddinModule module = Load(document);
+            AddinModule module = WordHost.Program.Load(document);
             Action click = () => Control<ADXRibbonButton>(module).PerformClick();
 
             Assert.Equal("Word Cleaner 4 not installed.", ClickAndReadMessage(click));

@@ -19,7 +19,7 @@ namespace WordHost
             else if (command == "unregister")
                 AddinModule.AddinUnregister(typeof(AddinModule));
             else if (command == "ribbon" || command == "commandbar")
-                return Run(command, args.Skip(1));
+                return Run(command, args.Skip(1).ToArray());
             else
             {
                 Console.WriteLine("usage: WordHost.exe register | unregister | ribbon|commandbar [document ...]");
@@ -28,7 +28,8 @@ namespace WordHost
             return 0;
         }
 
-        private static int Run(string button, System.Collections.Generic.IEnumerable<string> documents)
+        // Opens the documents in Word and loads the add-in into it, handing it the application
+        internal static AddinModule Load(params string[] documents)
         {
             Word.Application word = new Word.Application();
             object missing = Missing.Value;
@@ -38,7 +39,11 @@ namespace WordHost
                 word.Documents.Open(ref fileName, ref missing, ref missing, ref missing, ref missing, ref missing,
                     ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
             }
+            return new AddinModule { HostApplication = word };
+        }
 
+        private static int Run(string button, string[] documents)
+        {
             // Word loads an add-in only where it is registered to load at start-up
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(ADXAddinModule.AddinKey(typeof(AddinModule))))
             {
@@ -49,8 +54,8 @@ namespace WordHost
                 }
             }
 
-            AddinModule module = new AddinModule { HostApplication = word };
-            var components = module.GetContainer().Components.Cast<object>().ToList();
+            AddinModule module = Load(documents);
+            var components = module.GetContainer().Components;
             ADXRibbonTab tab = components.OfType<ADXRibbonTab>().Single();
             ADXRibbonGroup group = (ADXRibbonGroup)tab.Controls[0];
             ADXRibbonButton ribbonButton = (ADXRibbonButton)group.Controls[0];
@@ -64,6 +69,7 @@ namespace WordHost
             else
                 commandBarButton.PerformClick();
 
+            Word._Application word = module.WordApp;
             Console.WriteLine("Documents open: " + word.Documents.Count + (word.Documents.Count == 0 ? "" : ", active: " + word.ActiveDocument.FullName));
             return 0;
         }
