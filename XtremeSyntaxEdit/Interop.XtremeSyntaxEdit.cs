@@ -3,8 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
-// Types
-
 namespace XtremeSyntaxEdit
 {
     [Guid("5B480A66-1E28-4880-9D4E-97069B345899")]

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace XtremeSyntaxEdit
 {
 	
-	[TypeLibType(((short) 4096))]
-	[InterfaceType(((short) 2))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("a4a6d163-f565-4076-9530-5b638639964d")]
 	[ComImport]
 	public interface SyntaxEditPrintOptions
@@ -112,8 +112,8 @@ namespace XtremeSyntaxEdit
 			get;
 		}
 	}
-	[TypeLibType(((short) 4096))]
-	[InterfaceType(((short) 2))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("8cabf54d-e75c-4a50-a908-f36d35f098d2")]
 	[ComImport]
 	public interface PrintPageHeaderFooter
@@ -172,8 +172,8 @@ namespace XtremeSyntaxEdit
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		void Clear();
 	}
-	[TypeLibType(((short) 4096))]
-	[InterfaceType(((short) 2))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("257c9fdc-9b37-4919-9853-f8c71ac13170")]
 	[ComImport]
 	public interface SyntaxEditTextPosition
@@ -215,8 +215,8 @@ namespace XtremeSyntaxEdit
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		void SetPosStr(int nRow, int nStrPos);
 	}
-	[ClassInterface(((short) 0))]
-	[TypeLibType(((short) 38))]
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl)]
 	[ComImport]
 	[Guid("5437c422-64e2-4b6e-b632-418c16c26e0a")]
 	[ComSourceInterfaces("XtremeSyntaxEdit._DSyntaxEditEvents\0\0")]
@@ -323,8 +323,8 @@ namespace XtremeSyntaxEdit
 		public virtual extern event _DSyntaxEditEvents_KeyUpEventHandler KeyUp;
 		public virtual extern event _DSyntaxEditEvents_CurPosChangedEventHandler CurPosChanged;
 	}
-	[TypeLibType(((short) 4096))]
-	[InterfaceType(((short) 2))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("bfeaaadd-4ef1-4ea0-9c0c-f2ff6518a00e")]
 	[ComImport]
 	public interface SyntaxEditDataManager
@@ -340,8 +340,8 @@ namespace XtremeSyntaxEdit
 			set;
 		}
 	}
-	[TypeLibType(((short) 4096))]
-	[InterfaceType(((short) 2))]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("296bbeec-e55d-40e1-a0e5-4aff478a7042")]
 	[ComImport]
 	public interface SyntaxEditPaintManager
@@ -426,7 +426,7 @@ namespace XtremeSyntaxEdit
 	}
 	[ComImport]
 	[Guid("1232c4db-8c00-4f05-af87-9f05bcb55475")]
-	[ClassInterface(((short) 0))]
+	[ClassInterface(ClassInterfaceType.None)]
 	public class ImageManagerIconsClass : IImageManagerIcons, ImageManagerIcons
 	{
 		[DispId(2)]
