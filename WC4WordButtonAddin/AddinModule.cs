@@ -154,14 +154,12 @@ namespace WC4WordButtonAddin
 
                     if (appKey != null)
                     {
-                        object startObject = (string)appKey.GetValue(RegistryValueWC4StartPath);
+                        string strStart = (string)appKey.GetValue(RegistryValueWC4StartPath);
 
-                        if (startObject == null)
+                        if (strStart == null)
                             MessageBox.Show("Word Cleaner 4 start path not installed. Please reinstall Word Cleaner 4.", "Word Cleaner 4");
                         else
                         {
-                            string strStart = (string)startObject;
-
                             if (strStart != string.Empty)
                             {
                                 if (File.Exists(strStart))
